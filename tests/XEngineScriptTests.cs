@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Threading;
 using OpenSim.Region.ScriptEngine.Shared;
 using SecondLife;
@@ -27,7 +26,7 @@ public class XEngineScriptTests {
     [InlineData("owners-object")]
     public void ChatFromTheOwnerOrTheOwnersObjectSetsTheTexture(string speaker) {
         var faces = Chatted(speaker, "owner").Faces;
-        Assert.Equal(new[] { (3, 4), (19, 4), (30, 0), (30, 1), (30, 2), (30, 3), (30, 4), (30, 5) }, faces.Keys.Select(k => (k.Link, k.Face)));
+        Assert.Equal(new[] { (3, 4), (19, 4), (30, 0), (30, 1), (30, 2), (30, 3), (30, 4), (30, 5) }, faces.Keys);
         Assert.All(faces.Values, v => Assert.Equal("tex <1, 1, 0> <0, 0, 0> 0", v));
     }
 
