@@ -9,13 +9,13 @@ public class LSL_Types {
         public override string ToString() => value.ToString();
     }
     public struct LSLString {
-        public string m_string;
-        public LSLString(string s) { m_string = s; }
-        public static implicit operator string(LSLString s) => s.m_string;
+        public string value;
+        public LSLString(string s) { value = s; }
+        public static implicit operator string(LSLString s) => s.value;
         public static implicit operator LSLString(string s) => new LSLString(s);
         // LSL casts a list to a string by joining its items with nothing between them.
         public static explicit operator LSLString(list l) => new LSLString(string.Concat(l.Data));
-        public override string ToString() => m_string;
+        public override string ToString() => value;
     }
     public class list {
         public object[] Data;
